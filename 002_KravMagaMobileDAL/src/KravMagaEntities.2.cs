@@ -9,67 +9,8 @@ namespace KravMagaMobile.DAL {
     /// code-first conventions; the connection and model come from the "KravMagaEntities" named
     /// connection string.
     /// </summary>
-    public class KravMagaEntities : DbContext
+    public partial class KravMagaEntities
     {
-        /// <summary>
-        /// The "name=" form makes Entity Framework fail if the connection string is absent from
-        /// config, instead of creating a database by convention.
-        /// </summary>
-        public KravMagaEntities()
-            : base("name=KravMagaEntities")
-        {
-        }
-
-        protected override void OnModelCreating(DbModelBuilder modelBuilder)
-        {
-            // Throwing here stops Entity Framework from building a model from these classes; the
-            // mapping must come from the model named in the connection string, so new tables are
-            // added there, not in code.
-            throw new UnintentionalCodeFirstException();
-        }
-    
-        public virtual DbSet<km_atd_groups> km_atd_groups { get; set; }
-        public virtual DbSet<km_atd_student_groups> km_atd_student_groups { get; set; }
-        public virtual DbSet<km_atd_students> km_atd_students { get; set; }
-        public virtual DbSet<km_attendance> km_attendance { get; set; }
-        public virtual DbSet<km_attendance_dates> km_attendance_dates { get; set; }
-        public virtual DbSet<km_attendance_group> km_attendance_group { get; set; }
-        public virtual DbSet<km_audit> km_audit { get; set; }
-        public virtual DbSet<km_center_data> km_center_data { get; set; }
-        public virtual DbSet<km_centers> km_centers { get; set; }
-        public virtual DbSet<km_countries> km_countries { get; set; }
-        public virtual DbSet<km_country_data> km_country_data { get; set; }
-        public virtual DbSet<km_file_upload> km_file_upload { get; set; }
-        public virtual DbSet<km_groups> km_groups { get; set; }
-        public virtual DbSet<km_id_types> km_id_types { get; set; }
-        public virtual DbSet<km_instructor_downloads> km_instructor_downloads { get; set; }
-        public virtual DbSet<km_instructor_products> km_instructor_products { get; set; }
-        public virtual DbSet<km_instructor_products_name> km_instructor_products_name { get; set; }
-        public virtual DbSet<km_instructors> km_instructors { get; set; }
-        public virtual DbSet<km_lands> km_lands { get; set; }
-        public virtual DbSet<km_langs> km_langs { get; set; }
-        public virtual DbSet<km_levels> km_levels { get; set; }
-        public virtual DbSet<km_managers> km_managers { get; set; }
-        public virtual DbSet<km_payment> km_payment { get; set; }
-        public virtual DbSet<km_products> km_products { get; set; }
-        public virtual DbSet<km_rols> km_rols { get; set; }
-        public virtual DbSet<km_student_attendance> km_student_attendance { get; set; }
-        public virtual DbSet<km_student_groups> km_student_groups { get; set; }
-        public virtual DbSet<km_students> km_students { get; set; }
-        public virtual DbSet<km_students_tmp> km_students_tmp { get; set; }
-        public virtual DbSet<km_test_data> km_test_data { get; set; }
-        public virtual DbSet<km_test_instructor> km_test_instructor { get; set; }
-        public virtual DbSet<km_test_level_data> km_test_level_data { get; set; }
-        public virtual DbSet<km_test_level_fail_data> km_test_level_fail_data { get; set; }
-        public virtual DbSet<km_test_level_fails> km_test_level_fails { get; set; }
-        public virtual DbSet<km_test_levels> km_test_levels { get; set; }
-        public virtual DbSet<km_test_statuses> km_test_statuses { get; set; }
-        public virtual DbSet<km_test_student> km_test_student { get; set; }
-        public virtual DbSet<km_test_student_results> km_test_student_results { get; set; }
-        public virtual DbSet<km_test_student_results_copy> km_test_student_results_copy { get; set; }
-        public virtual DbSet<km_tests> km_tests { get; set; }
-        public virtual DbSet<km_texts> km_texts { get; set; }
-
         /// <summary>
         /// Sets whose names start with v_ map views; they serve reads, and saving changes to them
         /// depends on how the view is mapped.
@@ -84,8 +25,6 @@ namespace KravMagaMobile.DAL {
         public virtual DbSet<v_tests> v_tests { get; set; }
         public virtual DbSet<v_teststudents> v_teststudents { get; set; }
         public virtual DbSet<v_users> v_users { get; set; }
-        public virtual DbSet<km_notification> km_notification { get; set; }
-        public virtual DbSet<km_firebase_data> km_firebase_data { get; set; }
     
         /// <summary>
         /// Runs the GetLevelFails stored function; the int returned is the function's affected-row

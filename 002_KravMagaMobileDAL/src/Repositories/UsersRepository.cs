@@ -1,5 +1,4 @@
 using KravMagaMobile.BLL.Models;
-using KravMagaMobile.DAL.DbModels;
 using System;
 using System.Data.Entity.Migrations;
 using System.Linq;

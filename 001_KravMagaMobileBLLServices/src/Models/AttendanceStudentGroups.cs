@@ -1,0 +1,14 @@
+namespace KravMagaMobile.BLL.Models
+{
+    public class AttendanceStudentGroups
+    {
+        public int GroupId { get; set; }
+        public string GroupName { get; set; }
+        public int StudentId { get; set; }
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public int CountryId { get; set; }
+        public string Email { get; set; }
+        public int LevelId { get; set; }
+    }
+}
