@@ -101,9 +101,7 @@ namespace MySql.Data.EntityFramework
 
         private static string Table(DbScanExpression scan)
         {
-            var set = scan.Target;
-            var table = set.MetadataProperties.Contains("Table") ? set.MetadataProperties["Table"].Value as string : null;
-            return Quote(table ?? set.Name);
+            return Quote(scan.Target.Table ?? scan.Target.Name);
         }
 
         private Select Relation(DbExpression expression)
