@@ -45,13 +45,14 @@ namespace KravMagaMobile.Tests
         {
             var instructor = Db.Unique();
             var existing = Db.Insert("INSERT INTO km_students (F_NAME, L_NAME, COUNTRY, LEVEL, DIRECT_ID) VALUES ('Ben', 'B', 4, 1, 0)");
-            var newStudent = new AttendanceStudent { FirstName = "Gal", LastName = "", LevelId = 1, GroupId = 9, IsPresent = false };
+            var group = Db.Unique();
+            var newStudent = new AttendanceStudent { FirstName = "Gal", LastName = "", LevelId = 1, GroupId = group, IsPresent = false };
             var day = new DateTime(2026, 4, 2);
 
-            Assert.True(new Repository().Attendance.CreateAttendance(new Attendance { Date = day, InstructorId = instructor, Students = new List<AttendanceStudent> { new AttendanceStudent { StudentId = existing, GroupId = 9, IsPresent = true }, newStudent } }));
+            Assert.True(new Repository().Attendance.CreateAttendance(new Attendance { Date = day, InstructorId = instructor, Students = new List<AttendanceStudent> { new AttendanceStudent { StudentId = existing, GroupId = group, IsPresent = true }, newStudent } }));
 
             Assert.Equal($"A 1 {instructor}", Db.Scalar<string>("SELECT CONCAT_WS(' ', L_NAME, COUNTRY, INSTRUCTOR_ID) FROM km_students WHERE ID = {0}", newStudent.StudentId));
-            Assert.Equal($"{existing} 1,{newStudent.StudentId} 0", Db.Scalar<string>("SELECT GROUP_CONCAT(CONCAT_WS(' ', STUDENT_ID, PRESENT) ORDER BY ID) FROM km_attendance WHERE INSTRUCTORID = {0} AND DATE = {1} AND GROUP_ID = 9", instructor, day));
+            Assert.Equal($"{existing} 1,{newStudent.StudentId} 0", Db.Scalar<string>("SELECT GROUP_CONCAT(CONCAT_WS(' ', STUDENT_ID, PRESENT) ORDER BY ID) FROM km_attendance WHERE INSTRUCTORID = {0} AND DATE = {1} AND GROUP_ID = {2}", instructor, day, group));
             Assert.False(new Repository().Attendance.CreateAttendance(new Attendance { Date = day, InstructorId = instructor, Students = new List<AttendanceStudent>() }));
         }
     }
