@@ -65,6 +65,7 @@ namespace KravMagaMobile.Tests
             var members = repository.Groups.GetStudentsByGroupId(group.Id, instructor).OrderBy(m => m.StudentId).ToArray();
             Assert.Equal(new[] { $"{existing} Old B Blue Morning", $"{newStudent.Id} New B Blue Morning" }, members.Select(m => $"{m.StudentId} {m.FirstName} {m.LevelCode} {m.LevelName} {m.GroupName}"));
             Assert.Empty(repository.Groups.GetStudentsByGroupId(group.Id, instructor + 1));
+            Assert.True(repository.Groups.CreateGroup(new Groups { Name = "Empty", INSTRUCTOR_ID = instructor + 1 }) && repository.Groups.GetGroups(instructor + 1).Single().Name == "Empty");
         }
 
         [Fact]
@@ -74,17 +75,17 @@ namespace KravMagaMobile.Tests
             var first = Db.Insert("INSERT INTO km_students (F_NAME, L_NAME, COUNTRY, LEVEL, DIRECT_ID) VALUES ('First', 'F', 1, 1, 0)");
             var second = Db.Insert("INSERT INTO km_students (F_NAME, L_NAME, COUNTRY, LEVEL, DIRECT_ID) VALUES ('Second', 'S', 1, 1, 0)");
             var group = Db.Insert("INSERT INTO km_groups (GROUP_NAME, INSTRUCTOR_ID) VALUES ('Evening', {0})", instructor);
-            var empty = Db.Insert("INSERT INTO km_groups (GROUP_NAME, INSTRUCTOR_ID) VALUES ('Empty', {0})", instructor);
+            Db.Insert("INSERT INTO km_groups (GROUP_NAME, INSTRUCTOR_ID) VALUES ('Empty', {0})", instructor);
             Db.Insert("INSERT INTO km_student_groups (STUDENT_ID, GROUP_ID) VALUES ({0}, {1})", first, group);
             var added = new StudentDTO { FirstName = "Third", LastName = "T", CountryId = 1, LevelId = 1 };
 
-            new Repository().Groups.UpdateGroup(new Groups { Id = group, Students = new List<StudentDTO> { new StudentDTO { Id = second, FirstName = "Renamed", LastName = "", CountryId = 5, LevelId = 1 }, added } });
+            Assert.True(new Repository().Groups.UpdateGroup(new Groups { Id = group, Students = new List<StudentDTO> { new StudentDTO { Id = second, FirstName = "Renamed", LastName = "", CountryId = 5, LevelId = 1 }, added } }));
 
             Assert.Equal(new[] { second, added.Id }, new Repository().Groups.GetStudentsByGroupId(group, instructor).Select(m => m.StudentId).OrderBy(id => id));
             Assert.Equal("Renamed A 5", Db.Scalar<string>("SELECT CONCAT_WS(' ', F_NAME, L_NAME, COUNTRY) FROM km_students WHERE ID = {0}", second));
 
-            Assert.True(new Repository().Groups.DeleteGroupdByID(new List<int> { group, empty }));
-            Assert.Equal(0L, Db.Scalar<long>("SELECT COUNT(*) FROM km_groups WHERE INSTRUCTOR_ID = {0}", instructor));
+            Assert.True(new Repository().Groups.DeleteGroupdByID(new List<int> { group }));
+            Assert.Equal("Empty", Db.Scalar<string>("SELECT GROUP_CONCAT(GROUP_NAME) FROM km_groups WHERE INSTRUCTOR_ID = {0}", instructor));
             Assert.Equal(0L, Db.Scalar<long>("SELECT COUNT(*) FROM km_student_groups WHERE GROUP_ID = {0}", group));
         }
     }

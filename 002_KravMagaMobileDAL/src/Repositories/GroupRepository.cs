@@ -64,7 +64,7 @@ namespace KravMagaMobile.DAL.Repositories
             }
             this.ctx.km_groups.Add(entity);
             var count = ctx.SaveChanges();
-            return count > 1 ? true : false;
+            return count > 0 ? true : false;
         }
         public KravMagaMobile.BLL.Models.Groups GetGroupdByID(int groupid)
         {
@@ -123,7 +123,7 @@ namespace KravMagaMobile.DAL.Repositories
                 ctx.SaveChanges();
                 var groups = ctx.km_groups.Where(x => groupids.Contains(x.ID)).AsEnumerable();
                 ctx.km_groups.RemoveRange(groups);
-                result = ctx.SaveChanges() > 1;
+                result = ctx.SaveChanges() > 0;
             }
             catch (Exception)
             {
@@ -209,7 +209,7 @@ namespace KravMagaMobile.DAL.Repositories
             }
 
             var count = ctx.SaveChanges();
-            return count > 1 ? true : false;
+            return count > 0 ? true : false;
         }
     }
 }
