@@ -38,7 +38,7 @@ namespace KravMagaMobile.Tests
         }
 
         [Fact]
-        public void LoginOfAnInstructorCarriesDefaultEmailAndPaymentStatus()
+        public void LoginOfAnInstructorCarriesDefaultEmailAndPaymentStatusAndAWrongPasswordGivesNull()
         {
             var email = Email();
             var id = Instructor(email, paid: true, defaultEmail: "office@x.test");
@@ -46,6 +46,7 @@ namespace KravMagaMobile.Tests
             var user = users.GetUserByLoginInfo(email, "secret");
 
             Assert.Equal((id, "Instructor", "pic.png", "office@x.test", 1L, 0L), (user.Id, user.UserType, user.Profile, user.DefaultEmail, user.PaymentStatus, user.Role));
+            Assert.Null(users.GetUserByLoginInfo(email, "wrong"));
         }
 
         [Fact]
@@ -69,6 +70,7 @@ namespace KravMagaMobile.Tests
             Instructor(paid, paid: true);
             var recent = Email();
             var old = Email();
+            Db.Insert("INSERT INTO km_payment (email, paymentdate) VALUES ({0}, {1})", recent, DateTime.UtcNow.AddDays(-40));
             Db.Insert("INSERT INTO km_payment (email, paymentdate) VALUES ({0}, {1})", recent, DateTime.UtcNow.AddDays(-10));
             Db.Insert("INSERT INTO km_payment (email, paymentdate) VALUES ({0}, {1})", old, DateTime.UtcNow.AddDays(-40));
 
@@ -76,7 +78,7 @@ namespace KravMagaMobile.Tests
         }
 
         [Fact]
-        public void UpdateDeviceIdChangesOnlyTheRowWhoseOldDeviceIdMatches()
+        public void UpdateDeviceIdChangesOnlyTheRowWhoseOldDeviceIdMatchesAndSkipsAStaleOrUnknownOne()
         {
             var manager = Manager(Email());
             var instructor = Instructor(Email());
@@ -86,7 +88,8 @@ namespace KravMagaMobile.Tests
 
             Assert.Equal("dev-m2", Db.Scalar<string>("SELECT DEVICE_ID FROM km_managers WHERE ID = {0}", manager));
             Assert.Equal("dev-2", Db.Scalar<string>("SELECT DEVICE_ID FROM km_instructors WHERE ID = {0}", instructor));
-            Assert.Throws<NullReferenceException>(() => new Repository().Users.UpdateDeviceId(instructor, "dev-1", "dev-3", "Instructor"));
+            new Repository().Users.UpdateDeviceId(instructor, "dev-1", "dev-3", "Instructor");
+            new Repository().Users.UpdateDeviceId(-5, "dev-m", "dev-3", "Manager");
             Assert.Equal("dev-2", Db.Scalar<string>("SELECT DEVICE_ID FROM km_instructors WHERE ID = {0}", instructor));
         }
 
@@ -130,10 +133,11 @@ namespace KravMagaMobile.Tests
         }
 
         [Fact]
-        public void SaveFirebaseIdThenGetFireBaseData()
+        public void SaveFirebaseIdThenGetFireBaseDataGivesTheNewestDevice()
         {
             var userId = Db.Unique();
 
+            Assert.True(users.SaveFirebaseId(new FireBase { UserId = userId, DeviceId = "old-token", UserType = "Instructor" }));
             Assert.True(users.SaveFirebaseId(new FireBase { UserId = userId, DeviceId = "fcm-token", UserType = "Instructor" }));
 
             var data = new Repository().Users.GetFireBaseData(userId);

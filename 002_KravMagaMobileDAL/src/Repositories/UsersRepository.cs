@@ -38,6 +38,8 @@ namespace KravMagaMobile.DAL.Repositories
         public User GetUserByLoginInfo(string username, string password)
         {
             var tblUser = ctx.v_users.FirstOrDefault(p => p.USERNAME == username && p.PASSWORD == password);
+            if (tblUser == null)
+                return null;
 
             var instructorEmail = ctx.km_instructors.FirstOrDefault(x => x.ID == tblUser.ID);
             string defualtEmail = string.Empty;
@@ -81,12 +83,12 @@ namespace KravMagaMobile.DAL.Repositories
                     Email = tblUser.EMAIL,
 
                 };
-                user.Country = ctx.km_countries.FirstOrDefault(x => x.ID == tblUser.COUNTRY).NAME;
+                user.Country = ctx.km_countries.FirstOrDefault(x => x.ID == tblUser.COUNTRY)?.NAME;
                 user.LevelId = tblUser.LEVEL;
 
-                user.LevelName = ctx.km_levels.FirstOrDefault(x => x.ID == tblUser.LEVEL).NAME;
+                user.LevelName = ctx.km_levels.FirstOrDefault(x => x.ID == tblUser.LEVEL)?.NAME;
 
-                user.LevelCode = ctx.km_levels.FirstOrDefault(x => x.ID == tblUser.LEVEL).CODE;
+                user.LevelCode = ctx.km_levels.FirstOrDefault(x => x.ID == tblUser.LEVEL)?.CODE;
                 return user;
             }
             catch
@@ -103,7 +105,7 @@ namespace KravMagaMobile.DAL.Repositories
                 var Instructor = ctx.km_instructors.FirstOrDefault(x => x.EMAIL == email);
                 if (Instructor != null && Instructor.IS_PAID == true)
                     return 1;
-                var paymnetRecord = ctx.km_payment.FirstOrDefault(p => p.email == email);
+                var paymnetRecord = ctx.km_payment.OrderByDescending(p => p.paymentdate).FirstOrDefault(p => p.email == email);
                 if (paymnetRecord != null)
                 {
                     var diff = (DateTime.UtcNow.Date - paymnetRecord.paymentdate.Value.Date).TotalDays;
@@ -122,6 +124,8 @@ namespace KravMagaMobile.DAL.Repositories
             if (userType == "Manager")
             {
                 var manager = ctx.km_managers.FirstOrDefault(p => p.ID == userId && p.DEVICE_ID == oldDeviceId);
+                if (manager == null)
+                    return;
                 manager.DEVICE_ID = newDeviceId;
                 ctx.km_managers.AddOrUpdate(manager);
                 ctx.SaveChanges();
@@ -129,6 +133,8 @@ namespace KravMagaMobile.DAL.Repositories
             else if (userType == "Instructor")
             {
                 var instructor = ctx.km_instructors.FirstOrDefault(p => p.ID == userId && p.DEVICE_ID == oldDeviceId);
+                if (instructor == null)
+                    return;
                 instructor.DEVICE_ID = newDeviceId;
                 ctx.km_instructors.AddOrUpdate(instructor);
                 ctx.SaveChanges();
@@ -257,7 +263,7 @@ namespace KravMagaMobile.DAL.Repositories
         {
             try
             {
-                var fireBaseData = ctx.km_firebase_data.Where(firebase => firebase.UserId == userId)
+                var fireBaseData = ctx.km_firebase_data.Where(firebase => firebase.UserId == userId).OrderByDescending(firebase => firebase.Id)
                     .Select(firebase => new FireBase
                     {
                         DeviceId = firebase.DeviceId,
