@@ -135,6 +135,8 @@ namespace KravMagaMobile.DAL.Repositories
         public bool UpdateGroup(KravMagaMobile.BLL.Models.Groups groupdata)
         {
             var entity = ctx.km_groups.Where(gr => gr.ID == groupdata.Id).FirstOrDefault();
+            if (entity != null)
+                entity.GROUP_NAME = groupdata.Name;
             if (groupdata.Students != null && groupdata.Students.Count > 0)
             {
                 var studentgroup = ctx.km_student_groups.Where(x => x.GROUP_ID == groupdata.Id).ToList();
@@ -142,7 +144,7 @@ namespace KravMagaMobile.DAL.Repositories
                 {
                     foreach(var itm in studentgroup)
                     {
-                        entity.km_student_groups.Remove(itm);
+                        ctx.km_student_groups.Remove(itm);
                         ctx.SaveChanges();
                     }
                 }
