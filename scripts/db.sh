@@ -20,4 +20,4 @@ CREATE DATABASE IF NOT EXISTS kravmaga;
 CREATE USER IF NOT EXISTS 'kravmaga'@'localhost' IDENTIFIED BY 'kravmaga';
 GRANT ALL ON kravmaga.* TO 'kravmaga'@'localhost';
 SQL
-mariadb -uroot kravmaga < "$here/002_KravMagaMobileDAL/schema.sql"
+mariadb -uroot kravmaga < "$here/KravMagaMobile.DAL/schema.sql"
