@@ -14,7 +14,7 @@ namespace KravMagaMobile.BLL.Repositories
         bool IsDefaultEmailEnabled(int userId, out string email);
         bool SaveDefaultEmail(int userId, string email, bool isEnable);
         bool SaveNotification(Notification notification);
-        bool SaveFirebaseId(FireBase firBase);
+        bool SaveFirebaseId(FireBase fireBase);
         FireBase GetFireBaseData(int userId);
         List<NotificationData> GetNotifications();
     }

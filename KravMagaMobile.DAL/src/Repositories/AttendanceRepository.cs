@@ -32,7 +32,7 @@ namespace KravMagaMobile.DAL.Repositories
             {
                 // Membership rows are only built when the list has entries; a null or empty list
                 // still creates a group with no members.
-                Groupdata.km_atd_student_groups = new System.Collections.Generic.List<km_atd_student_groups>();
+                Groupdata.km_atd_student_groups = new List<km_atd_student_groups>();
                 foreach (StudentDTO student in group.Students)
                 {
                     if (student.Id > 0)
@@ -87,7 +87,7 @@ namespace KravMagaMobile.DAL.Repositories
             ctx.km_atd_groups.Add(Groupdata);
             var atdStatus = ctx.SaveChanges();
 
-            return atdStatus > 0 ? true : false;
+            return atdStatus > 0;
         }
 
         /// <summary>
@@ -122,11 +122,11 @@ namespace KravMagaMobile.DAL.Repositories
                 ctx.km_atd_student_groups.RemoveRange(studentGroups);
                 ctx.SaveChanges();
 
-                var groups = ctx.km_atd_groups.Where(x => groupids.Contains((int)x.ID)).AsEnumerable();
+                var groups = ctx.km_atd_groups.Where(x => groupids.Contains(x.ID)).AsEnumerable();
                 ctx.km_atd_groups.RemoveRange(groups);
                 // Returns false if none of the IDs matched a group, even when attendance or
                 // membership rows were removed.
-                deletedb = ctx.SaveChanges() > 0 ? true : false;
+                deletedb = ctx.SaveChanges() > 0;
             }
             catch (Exception)
             {
@@ -229,7 +229,7 @@ namespace KravMagaMobile.DAL.Repositories
 
                 // Counts every row written by this last save, so it is true if anything at all was
                 // pending.
-                return (response < 1?false : true);
+                return response > 0;
             }
             catch(Exception)
             {

@@ -25,7 +25,7 @@ namespace KravMagaMobile.DAL.Repositories
                                 name = country.NAME,
                                 flag = country.FILE_NAME,
                                 centers = from center in centers
-                                          select new KravMagaMobile.BLL.Models.Center
+                                          select new Center
                                           {
                                               id = center.ID,
                                               name = center.NAME

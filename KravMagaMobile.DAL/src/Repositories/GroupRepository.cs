@@ -1,6 +1,7 @@
 using KravMagaMobile.BLL.Models;
 using KravMagaMobile.BLL.Repositories;
 using System;
+using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 
@@ -13,62 +14,62 @@ namespace KravMagaMobile.DAL.Repositories
         {
             this.ctx = ctx;
         }
-        public bool CreateGroup(KravMagaMobile.BLL.Models.Groups group)
+        public bool CreateGroup(Groups group)
         {
             var entity = new km_groups();
             entity.GROUP_NAME = group.Name;
             entity.INSTRUCTOR_ID = group.INSTRUCTOR_ID;
             if (group.Students != null && group.Students.Count > 0)
             {
-                entity.km_student_groups = new System.Collections.Generic.List<km_student_groups>();
+                entity.km_student_groups = new List<km_student_groups>();
                 foreach (var item in group.Students)
                 {
                     if (item.Id > 0)
                     {
-                        var entity1 = new km_student_groups();
-                        entity1.GROUP_ID = group.Id;
-                        entity1.STUDENT_ID = item.Id;
-                        entity.km_student_groups.Add(entity1);
+                        var membership = new km_student_groups();
+                        membership.GROUP_ID = group.Id;
+                        membership.STUDENT_ID = item.Id;
+                        entity.km_student_groups.Add(membership);
                     }
                     else
                     {
-                        var entity3 = new km_students();
-                        entity3.COUNTRY = item.CountryId;
-                        entity3.EMAIL = item.Email;
-                        entity3.F_NAME = item.FirstName;
+                        var student = new km_students();
+                        student.COUNTRY = item.CountryId;
+                        student.EMAIL = item.Email;
+                        student.F_NAME = item.FirstName;
                         if (item.LastName == "")
                             item.LastName = "A";
-                        entity3.L_NAME = item.LastName;
-                        entity3.LEVEL = item.LevelId;
-                        entity3.P_ID = "";
-                        entity3.TEL1 = "";
-                        entity3.ADDRESS = "";
-                        entity3.COMMENT = "";
-                        entity3.DIRECT_ID = 0;
-                        entity3.INST_EMAIL = "";
-                        entity3.INST_NAME = "";
-                        entity3.MY_KEY = "";
-                        entity3.KEY_BY = "";
-                        entity3.DOB = DateTime.Now;
-                        entity3.DEFAULT_EMAIL = item.DefautEmail;
-                        entity3.INSTRUCTOR_ID = group.INSTRUCTOR_ID;
-                        ctx.km_students.Add(entity3);
+                        student.L_NAME = item.LastName;
+                        student.LEVEL = item.LevelId;
+                        student.P_ID = "";
+                        student.TEL1 = "";
+                        student.ADDRESS = "";
+                        student.COMMENT = "";
+                        student.DIRECT_ID = 0;
+                        student.INST_EMAIL = "";
+                        student.INST_NAME = "";
+                        student.MY_KEY = "";
+                        student.KEY_BY = "";
+                        student.DOB = DateTime.Now;
+                        student.DEFAULT_EMAIL = item.DefautEmail;
+                        student.INSTRUCTOR_ID = group.INSTRUCTOR_ID;
+                        ctx.km_students.Add(student);
                         ctx.SaveChanges();
-                        item.Id = entity3.ID;
-                        var entity2 = new km_student_groups();
-                        entity2.GROUP_ID = group.Id;
-                        entity2.STUDENT_ID = item.Id;
-                        entity.km_student_groups.Add(entity2);
+                        item.Id = student.ID;
+                        var membership = new km_student_groups();
+                        membership.GROUP_ID = group.Id;
+                        membership.STUDENT_ID = item.Id;
+                        entity.km_student_groups.Add(membership);
                     }
                 }
             }
-            this.ctx.km_groups.Add(entity);
+            ctx.km_groups.Add(entity);
             var count = ctx.SaveChanges();
-            return count > 0 ? true : false;
+            return count > 0;
         }
-        public KravMagaMobile.BLL.Models.Groups GetGroupdByID(int groupid)
+        public Groups GetGroupdByID(int groupid)
         {
-            var groups = ctx.km_groups.Where(s => s.ID == groupid).Select(s => new KravMagaMobile.BLL.Models.Groups()
+            var groups = ctx.km_groups.Where(s => s.ID == groupid).Select(s => new Groups()
             {
                 Id = s.ID,
                 Name = s.GROUP_NAME
@@ -76,18 +77,18 @@ namespace KravMagaMobile.DAL.Repositories
             return groups.FirstOrDefault();
         }
 
-        public KravMagaMobile.BLL.Models.Groups[] GetGroups()
+        public Groups[] GetGroups()
         {
-            var groups = ctx.km_groups.Select(s => new KravMagaMobile.BLL.Models.Groups()
+            var groups = ctx.km_groups.Select(s => new Groups()
             {
                 Id = s.ID,
                 Name = s.GROUP_NAME
             });
             return groups.ToArray();
         }
-        public KravMagaMobile.BLL.Models.Groups[] GetGroups(int userId)
+        public Groups[] GetGroups(int userId)
         {
-            var groups = ctx.km_groups.Where(s => s.INSTRUCTOR_ID == userId).Select(s => new KravMagaMobile.BLL.Models.Groups()
+            var groups = ctx.km_groups.Where(s => s.INSTRUCTOR_ID == userId).Select(s => new Groups()
             {
                 Id = s.ID,
                 Name = s.GROUP_NAME
@@ -95,9 +96,9 @@ namespace KravMagaMobile.DAL.Repositories
             return groups.ToArray();
         }
 
-        public KravMagaMobile.BLL.Models.StudentGroups[] GetStudentsByGroupId(int groupid, int userId)
+        public StudentGroups[] GetStudentsByGroupId(int groupid, int userId)
         {
-            var students = ctx.km_student_groups.Where(s => s.GROUP_ID == groupid && s.km_groups.INSTRUCTOR_ID == userId).Select(s => new KravMagaMobile.BLL.Models.StudentGroups()
+            var students = ctx.km_student_groups.Where(s => s.GROUP_ID == groupid && s.km_groups.INSTRUCTOR_ID == userId).Select(s => new StudentGroups()
             {
                 GroupId = s.km_groups.ID,
                 GroupName = s.km_groups.GROUP_NAME,
@@ -113,7 +114,7 @@ namespace KravMagaMobile.DAL.Repositories
             return students.ToArray();
         }
 
-        public bool DeleteGroupdByID(System.Collections.Generic.List<int> groupids)
+        public bool DeleteGroupdByID(List<int> groupids)
         {
             bool result = false;
             try
@@ -132,7 +133,7 @@ namespace KravMagaMobile.DAL.Repositories
             return result;
         }
 
-        public bool UpdateGroup(KravMagaMobile.BLL.Models.Groups groupdata)
+        public bool UpdateGroup(Groups groupdata)
         {
             var entity = ctx.km_groups.Where(gr => gr.ID == groupdata.Id).FirstOrDefault();
             if (entity != null)
@@ -148,70 +149,70 @@ namespace KravMagaMobile.DAL.Repositories
                         ctx.SaveChanges();
                     }
                 }
-                entity.km_student_groups = new System.Collections.Generic.List<km_student_groups>();
+                entity.km_student_groups = new List<km_student_groups>();
                 foreach (var item in groupdata.Students)
                 {
                     if (item.Id > 0)
                     {
-                        var entity3 = ctx.km_students.Where(gr => gr.ID == item.Id).FirstOrDefault();
-                        entity3.ID = item.Id;
-                        entity3.COUNTRY = item.CountryId;
-                        entity3.EMAIL = item.Email;
-                        entity3.F_NAME = item.FirstName;
+                        var student = ctx.km_students.Where(gr => gr.ID == item.Id).FirstOrDefault();
+                        student.ID = item.Id;
+                        student.COUNTRY = item.CountryId;
+                        student.EMAIL = item.Email;
+                        student.F_NAME = item.FirstName;
                         if (item.LastName == "")
                             item.LastName = "A";
-                        entity3.L_NAME = item.LastName;
-                        entity3.LEVEL = item.LevelId;
-                        entity3.P_ID = "";
-                        entity3.TEL1 = "";
-                        entity3.ADDRESS = "";
-                        entity3.COMMENT = "";
-                        entity3.DIRECT_ID = 0;
-                        entity3.INST_EMAIL = "";
-                        entity3.INST_NAME = "";
-                        entity3.MY_KEY = "";
-                        entity3.KEY_BY = "";
-                        entity3.DEFAULT_EMAIL = item.DefautEmail;
+                        student.L_NAME = item.LastName;
+                        student.LEVEL = item.LevelId;
+                        student.P_ID = "";
+                        student.TEL1 = "";
+                        student.ADDRESS = "";
+                        student.COMMENT = "";
+                        student.DIRECT_ID = 0;
+                        student.INST_EMAIL = "";
+                        student.INST_NAME = "";
+                        student.MY_KEY = "";
+                        student.KEY_BY = "";
+                        student.DEFAULT_EMAIL = item.DefautEmail;
                         ctx.SaveChanges();
-                        var entity1 = new km_student_groups();
-                        entity1.GROUP_ID = groupdata.Id;
-                        entity1.STUDENT_ID = item.Id;
-                        entity.km_student_groups.Add(entity1);
+                        var membership = new km_student_groups();
+                        membership.GROUP_ID = groupdata.Id;
+                        membership.STUDENT_ID = item.Id;
+                        entity.km_student_groups.Add(membership);
                     }
                     else
                     {
-                        var entity3 = new km_students();
-                        entity3.COUNTRY = item.CountryId;
-                        entity3.EMAIL = item.Email;
-                        entity3.F_NAME = item.FirstName;
+                        var student = new km_students();
+                        student.COUNTRY = item.CountryId;
+                        student.EMAIL = item.Email;
+                        student.F_NAME = item.FirstName;
                         if (item.LastName == "")
                             item.LastName = "A";
-                        entity3.L_NAME = item.LastName;
-                        entity3.LEVEL = item.LevelId;
-                        entity3.P_ID = "";
-                        entity3.TEL1 = "";
-                        entity3.ADDRESS = "";
-                        entity3.COMMENT = "";
-                        entity3.DIRECT_ID = 0;
-                        entity3.INST_EMAIL = "";
-                        entity3.INST_NAME = "";
-                        entity3.MY_KEY = "";
-                        entity3.KEY_BY = "";
-                        entity3.DOB = DateTime.Now;
-                        entity3.DEFAULT_EMAIL = item.DefautEmail;
-                        ctx.km_students.Add(entity3);
+                        student.L_NAME = item.LastName;
+                        student.LEVEL = item.LevelId;
+                        student.P_ID = "";
+                        student.TEL1 = "";
+                        student.ADDRESS = "";
+                        student.COMMENT = "";
+                        student.DIRECT_ID = 0;
+                        student.INST_EMAIL = "";
+                        student.INST_NAME = "";
+                        student.MY_KEY = "";
+                        student.KEY_BY = "";
+                        student.DOB = DateTime.Now;
+                        student.DEFAULT_EMAIL = item.DefautEmail;
+                        ctx.km_students.Add(student);
                         ctx.SaveChanges();
-                        item.Id = entity3.ID;
-                        var entity2 = new km_student_groups();
-                        entity2.GROUP_ID = groupdata.Id;
-                        entity2.STUDENT_ID = item.Id;
-                        entity.km_student_groups.Add(entity2);
+                        item.Id = student.ID;
+                        var membership = new km_student_groups();
+                        membership.GROUP_ID = groupdata.Id;
+                        membership.STUDENT_ID = item.Id;
+                        entity.km_student_groups.Add(membership);
                     }
                 }
             }
 
             var count = ctx.SaveChanges();
-            return count > 0 ? true : false;
+            return count > 0;
         }
     }
 }

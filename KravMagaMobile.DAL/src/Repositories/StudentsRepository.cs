@@ -14,7 +14,7 @@ namespace KravMagaMobile.DAL.Repositories
         }
         public int AddStudent(StudentDTO student)
         {
-            var entity = new KravMagaMobile.DAL.km_students();
+            var entity = new km_students();
             entity.COUNTRY = student.CountryId;
             entity.EMAIL = student.Email;
             entity.F_NAME = student.FirstName;
@@ -34,11 +34,11 @@ namespace KravMagaMobile.DAL.Repositories
             entity.DOB = DateTime.Now;
             entity.DEFAULT_EMAIL = student.DefautEmail;
             ctx.km_students.Add(entity);
-            var count = ctx.SaveChanges();
+            ctx.SaveChanges();
             return entity.ID;
         }
 
-        public KravMagaMobile.BLL.Models.Leveln[] GetLevels()
+        public Leveln[] GetLevels()
         {
             var levels = ctx.km_levels.OrderBy(lvl => lvl.LVLORDER)
                 .Select(lvl => new Leveln

@@ -19,45 +19,44 @@ namespace KravMagaMobile.DAL.Repositories
         }
         public int AddUpdateStudent(TestStudent testStudent)
         {
-            km_test_student newObj = null;
             // A row is matched on the student and test pair, so each student has at most one row
             // per test through this method.
-            newObj = ctx.km_test_student.Where(st => st.STUDENT_ID == testStudent.StudentId && st.TEST_ID == testStudent.TestId).FirstOrDefault();
-            if (newObj != null)
+            var entity = ctx.km_test_student.Where(st => st.STUDENT_ID == testStudent.StudentId && st.TEST_ID == testStudent.TestId).FirstOrDefault();
+            if (entity != null)
             {
-                newObj.STUDENT_ID = testStudent.StudentId;
-                newObj.TEST_ID = testStudent.TestId;
-                newObj.PRESENT = testStudent.Present == true ? 1 : 0;
-                newObj.FAIL = testStudent.Fail;
-                newObj.FREE_TEXT = testStudent.FreeText;
+                entity.STUDENT_ID = testStudent.StudentId;
+                entity.TEST_ID = testStudent.TestId;
+                entity.PRESENT = testStudent.Present == true ? 1 : 0;
+                entity.FAIL = testStudent.Fail;
+                entity.FREE_TEXT = testStudent.FreeText;
                 // Every save, insert or update, clears the instructor fields and resets SENT_EMAIL
                 // to false.
-                newObj.INST_EMAIL = "";
-                newObj.INST_NAME = "";
+                entity.INST_EMAIL = "";
+                entity.INST_NAME = "";
                 // A shirt number of zero or below is stored as 1.
-                newObj.SHIRT_NUM = testStudent.ShirtNum > 0 ? testStudent.ShirtNum : 1;
-                newObj.SENT_EMAIL = false;
+                entity.SHIRT_NUM = testStudent.ShirtNum > 0 ? testStudent.ShirtNum : 1;
+                entity.SENT_EMAIL = false;
             }
             else
             {
-                newObj = new km_test_student();
-                newObj.STUDENT_ID = testStudent.StudentId;
-                newObj.TEST_ID = testStudent.TestId;
-                newObj.PRESENT = testStudent.Present == true ? 1 : 0;
-                newObj.FAIL = testStudent.Fail;
-                newObj.FREE_TEXT = testStudent.FreeText;
-                newObj.INST_EMAIL = "";
-                newObj.INST_NAME = "";
-                newObj.SHIRT_NUM = testStudent.ShirtNum > 0 ? testStudent.ShirtNum : 1;
-                newObj.SENT_EMAIL = false;
+                entity = new km_test_student();
+                entity.STUDENT_ID = testStudent.StudentId;
+                entity.TEST_ID = testStudent.TestId;
+                entity.PRESENT = testStudent.Present == true ? 1 : 0;
+                entity.FAIL = testStudent.Fail;
+                entity.FREE_TEXT = testStudent.FreeText;
+                entity.INST_EMAIL = "";
+                entity.INST_NAME = "";
+                entity.SHIRT_NUM = testStudent.ShirtNum > 0 ? testStudent.ShirtNum : 1;
+                entity.SENT_EMAIL = false;
             }
 
             // AddOrUpdate matches on the entity key. After SaveChanges the ID is filled in for a
             // new row as well.
-            ctx.km_test_student.AddOrUpdate(newObj);
+            ctx.km_test_student.AddOrUpdate(entity);
             ctx.SaveChanges();
 
-            return newObj.ID;
+            return entity.ID;
         }
         public ResultResponseModel GetTestResults(int testId)
         {
@@ -108,7 +107,7 @@ namespace KravMagaMobile.DAL.Repositories
                         SubItemResDetails.FreeText = SubItem.FREE_TEXT;
                         // The level rate is rounded to two decimals for display. The deduction
                         // below uses the unrounded rate.
-                        SubItemResDetails.TestLevelRate = float.Parse((SubItem.km_test_levels.RATE).ToString("N2"));
+                        SubItemResDetails.TestLevelRate = float.Parse(SubItem.km_test_levels.RATE.ToString("N2"));
                         itemResDetails.Results.Add(SubItemResDetails);
 
                         TotalPoints = TotalPoints - SubItem.km_test_levels.RATE;
@@ -161,9 +160,9 @@ namespace KravMagaMobile.DAL.Repositories
         {
             // A stub with only the key and the new flag is attached, and only IS_ARCH is marked
             // modified. The update therefore writes that one column without loading the row.
-            var tag = new km_tests { ID = testId, IS_ARCH = true };
-            ctx.km_tests.Attach(tag);
-            ctx.Entry(tag).Property(p => p.IS_ARCH).IsModified = true;
+            var test = new km_tests { ID = testId, IS_ARCH = true };
+            ctx.km_tests.Attach(test);
+            ctx.Entry(test).Property(p => p.IS_ARCH).IsModified = true;
 
             // SaveChanges runs between ValidationOff and ValidationOn. The stub's other properties
             // hold default values.

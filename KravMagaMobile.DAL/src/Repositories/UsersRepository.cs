@@ -21,7 +21,7 @@ namespace KravMagaMobile.DAL.Repositories
             var user = ctx.v_users.FirstOrDefault(p => p.ID == userId);
             if (user != null)
             {
-                User tempUser = new User
+                return new User
                 {
                     Id = user.ID,
                     FirstName = user.F_NAME,
@@ -30,7 +30,6 @@ namespace KravMagaMobile.DAL.Repositories
                     UserType = user.USERTYPE,
                     Email = user.EMAIL,
                 };
-                return tempUser;
             }
             return null;
         }
@@ -41,11 +40,11 @@ namespace KravMagaMobile.DAL.Repositories
             if (tblUser == null)
                 return null;
 
-            var instructorEmail = ctx.km_instructors.FirstOrDefault(x => x.ID == tblUser.ID);
-            string defualtEmail = string.Empty;
-            if (instructorEmail != null && instructorEmail.DEFAULT_EMAIL != null)
+            var instructor = ctx.km_instructors.FirstOrDefault(x => x.ID == tblUser.ID);
+            string defaultEmail = string.Empty;
+            if (instructor != null && instructor.DEFAULT_EMAIL != null)
             {
-                defualtEmail = instructorEmail.DEFAULT_EMAIL;
+                defaultEmail = instructor.DEFAULT_EMAIL;
             }
 
             var user = new User
@@ -59,7 +58,7 @@ namespace KravMagaMobile.DAL.Repositories
                 Role = tblUser.ROLE,
                 Profile = tblUser.PROFILE_PIC,
                 Email = tblUser.EMAIL,
-                DefaultEmail = defualtEmail
+                DefaultEmail = defaultEmail
             };
 
             return user;
@@ -102,13 +101,13 @@ namespace KravMagaMobile.DAL.Repositories
         {
             try
             {
-                var Instructor = ctx.km_instructors.FirstOrDefault(x => x.EMAIL == email);
-                if (Instructor != null && Instructor.IS_PAID == true)
+                var instructor = ctx.km_instructors.FirstOrDefault(x => x.EMAIL == email);
+                if (instructor != null && instructor.IS_PAID == true)
                     return 1;
-                var paymnetRecord = ctx.km_payment.OrderByDescending(p => p.paymentdate).FirstOrDefault(p => p.email == email);
-                if (paymnetRecord != null)
+                var paymentRecord = ctx.km_payment.OrderByDescending(p => p.paymentdate).FirstOrDefault(p => p.email == email);
+                if (paymentRecord != null)
                 {
-                    var diff = (DateTime.UtcNow.Date - paymnetRecord.paymentdate.Value.Date).TotalDays;
+                    var diff = (DateTime.UtcNow.Date - paymentRecord.paymentdate.Value.Date).TotalDays;
                     return diff > 30 ? 0 : 1;
                 }
                 return 0;
@@ -165,7 +164,7 @@ namespace KravMagaMobile.DAL.Repositories
             {
                 return false;
             }
-            return result > 0 ? true : false;
+            return result > 0;
         }
 
 
@@ -204,7 +203,7 @@ namespace KravMagaMobile.DAL.Repositories
             {
                 return false;
             }
-            return result > 0 ? true : false;
+            return result > 0;
         }
 
         public bool SaveNotification(Notification notification)
@@ -232,21 +231,21 @@ namespace KravMagaMobile.DAL.Repositories
             {
                 return false;
             }
-            return result > 0 ? true : false;
+            return result > 0;
         }
 
-        public bool SaveFirebaseId(FireBase firBase)
+        public bool SaveFirebaseId(FireBase fireBase)
         {
             var result = 0;
             try
             {
-                if (firBase != null)
+                if (fireBase != null)
                 {
                     km_firebase_data objFireBase = new km_firebase_data()
                     {
-                        UserType = firBase.UserType,
-                        DeviceId = firBase.DeviceId,
-                        UserId = firBase.UserId
+                        UserType = fireBase.UserType,
+                        DeviceId = fireBase.DeviceId,
+                        UserId = fireBase.UserId
                     };
                     ctx.km_firebase_data.Add(objFireBase);
                     result = ctx.SaveChanges();
@@ -256,7 +255,7 @@ namespace KravMagaMobile.DAL.Repositories
             {
                 return false;
             }
-            return result > 0 ? true : false;
+            return result > 0;
         }
 
         public FireBase GetFireBaseData(int userId)
